@@ -59,7 +59,7 @@ namespace KMSRestApi.Controllers
                     newcompany.res_index
                 );
 
-            if (dtCompany.Rows[0]["err_code"] == null)
+            if (dtCompany.Rows[0]["err_code"] == DBNull.Value)
             {
                 return Tools.setCompany(dtCompany);
             }

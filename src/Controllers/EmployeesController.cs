@@ -55,7 +55,7 @@ namespace KMSRestApi.Controllers
                 newEmployee.res_index_last
                 );
 
-            if (dtEmployee.Rows[0]["err_code"] == null)
+            if (dtEmployee.Rows[0]["err_code"] == DBNull.Value)
             {
                 return Tools.setEmployee(dtEmployee);
             }

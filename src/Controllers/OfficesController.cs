@@ -53,7 +53,7 @@ namespace KMSRestApi.Controllers
                 newOffice.res_index
                 );
 
-            if (dtOffice.Rows[0]["err_code"] == null)
+            if (dtOffice.Rows[0]["err_code"] == DBNull.Value)
             {
                 return Tools.setOffice(dtOffice);
             }

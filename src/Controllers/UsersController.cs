@@ -62,7 +62,7 @@ namespace KMSRestApi.Controllers
                     newUser.res_index
                     );
 
-                if (dtErr.Rows[0]["err_code"] == null)
+                if (dtErr.Rows[0]["err_code"] == DBNull.Value)
                 {
                     return Tools.setUser(dtErr);
                 }

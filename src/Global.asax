@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="KMSRestApi.WebApiApplication" Language="C#" %>
