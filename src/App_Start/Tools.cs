@@ -179,7 +179,7 @@ namespace KMSRestApi.App_Start
                     ket_ets_id = dr["ket_ets_id"].ToString(),
                     ket_ets_caption = dr["ket_ets_caption"].ToString(),
                     ket_completed = dr["ket_completed"].ToString(),
-                    ket_additional_costs = dr["ket_frequency_extra"].ToString(),
+                    ket_additional_costs = dr["ket_additional_costs"].ToString(),
                     ket_additional_notes = dr["ket_additional_notes"].ToString(),
                     ket_notes = dr["ket_notes"].ToString(),
                     res_index = dr["res_index"].ToString()

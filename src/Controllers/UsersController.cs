@@ -71,9 +71,9 @@ namespace KMSRestApi.Controllers
                     return Tools.setError(dtErr);
                 }
             }
-            catch ( Exception ex )
+            catch ( Exception )
             {
-                return null;
+                throw;
             }
         }
 

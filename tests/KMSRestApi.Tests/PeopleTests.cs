@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Linq;
+using System;
 using System.Linq;
 using Xunit;
 
@@ -20,6 +21,9 @@ namespace KMSRestApi.Tests
 
             JToken error = Assert.Single(Api.Post("api/Users", new { kxu_firstname = "Anna" }));
             Assert.False(string.IsNullOrEmpty((string)error["err_code"]));
+
+            Exception failure = Assert.ThrowsAny<Exception>(() => Api.Post("api/Users", new { kxu_firstname = "Anna", kxu_lastname = "Rossi" + token, kxu_birthdate = "not a date" }));
+            Assert.StartsWith("InternalServerError", failure.Message);
         }
 
         [Fact]
