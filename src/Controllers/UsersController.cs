@@ -34,7 +34,7 @@ namespace KMSRestApi.Controllers
         {
             try
             {
-                DataTable dtErr = CMDCommon.KxuUserSet(
+                DataTable dtUser = CMDCommon.KxuUserSet(
                     Convert.ToInt32(newUser.kxu_id),
                     newUser.kxu_firstname,
                     newUser.kxu_lastname,
@@ -62,13 +62,13 @@ namespace KMSRestApi.Controllers
                     newUser.res_index
                     );
 
-                if (dtErr.Rows[0]["err_code"] == DBNull.Value)
+                if (dtUser.Rows[0]["err_code"] == DBNull.Value)
                 {
-                    return Tools.setUser(dtErr);
+                    return Tools.setUser(dtUser);
                 }
                 else
                 {
-                    return Tools.setError(dtErr);
+                    return Tools.setError(dtUser);
                 }
             }
             catch ( Exception )
